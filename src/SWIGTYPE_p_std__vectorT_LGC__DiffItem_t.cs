@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GeomComparisonWrapper {
+
+/// <summary>
+/// Opaque pointer to a native list of items. It has no members and no Dispose, so nothing here
+/// frees it.
+/// </summary>
+public class SWIGTYPE_p_std__vectorT_LGC__DiffItem_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_std__vectorT_LGC__DiffItem_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__vectorT_LGC__DiffItem_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__vectorT_LGC__DiffItem_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
