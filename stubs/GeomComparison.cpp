@@ -100,11 +100,16 @@ Result Notifier::End(Result iResult) const {
   return iResult;
 }
 
+void Notifier::Set(const std::function<bool(const Progress&)>& iCallback) {
+  callback = iCallback;
+  cancel = nullptr;
+}
+
 void Notifier::Set(CppProgressCallback iProgress, CppCancelCallback iCancel) {
-  callback = [iProgress](const Progress& p) {
+  Set([iProgress](const Progress& p) {
     if (iProgress) iProgress(static_cast<int>(p.completion_ratio * 100));
     return true;
-  };
+  });
   cancel = iCancel;
 }
 
@@ -173,9 +178,8 @@ Result Model::Save(const char* iPath) const { return WriteObj(faces, iPath, fals
 
 std::vector<Face> Model::GetFaces() const { return faces; }
 
-void Model::SetProgressCallback(std::function<bool(const Progress&)> iCallback) {
-  notifier.callback = iCallback;
-  notifier.cancel = nullptr;
+void Model::SetProgressCallback(const std::function<bool(const Progress&)>& iCallback) {
+  notifier.Set(iCallback);
 }
 
 void Model::SetProgressCallback(CppProgressCallback iProgress, CppCancelCallback iCancel) {
@@ -217,9 +221,8 @@ void DuplicatesFinder::SetMode(int iMode) { mode = iMode; }
 
 void DuplicatesFinder::SetModels(const std::vector<Model>& iModels) { models = iModels; }
 
-void DuplicatesFinder::SetProgressCallback(std::function<bool(const Progress&)> iCallback) {
-  notifier.callback = iCallback;
-  notifier.cancel = nullptr;
+void DuplicatesFinder::SetProgressCallback(const std::function<bool(const Progress&)>& iCallback) {
+  notifier.Set(iCallback);
 }
 
 void DuplicatesFinder::SetProgressCallback(CppProgressCallback iProgress, CppCancelCallback iCancel) {
@@ -272,9 +275,8 @@ void Comparison::SetModel(int i, const Model& iModel) {
   ran = false;
 }
 
-void Comparison::SetProgressCallback(std::function<bool(const Progress&)> iCallback) {
-  notifier.callback = iCallback;
-  notifier.cancel = nullptr;
+void Comparison::SetProgressCallback(const std::function<bool(const Progress&)>& iCallback) {
+  notifier.Set(iCallback);
 }
 
 void Comparison::SetProgressCallback(CppProgressCallback iProgress, CppCancelCallback iCancel) {

@@ -44,6 +44,7 @@ struct Notifier {
   CppCancelCallback cancel = nullptr;
   bool Report(double iRatio) const;
   Result End(Result iResult) const;
+  void Set(const std::function<bool(const Progress&)>& iCallback);
   void Set(CppProgressCallback iProgress, CppCancelCallback iCancel);
 };
 #endif
@@ -86,7 +87,7 @@ public:
   Result Load();
   Result Save(const char* iPath) const;
   std::vector<Face> GetFaces() const;
-  void SetProgressCallback(std::function<bool(const Progress&)> iCallback);
+  void SetProgressCallback(const std::function<bool(const Progress&)>& iCallback);
   void SetProgressCallback(CppProgressCallback iProgress, CppCancelCallback iCancel);
   void SetIndexingMode(int iMode);
   std::string ComputeIndexes();
@@ -107,7 +108,7 @@ public:
   DuplicatesFinder(const DuplicatesFinder& iDuplicatesFinder) = default;
   void SetMode(int iMode);
   void SetModels(const std::vector<Model>& iModels);
-  void SetProgressCallback(std::function<bool(const Progress&)> iCallback);
+  void SetProgressCallback(const std::function<bool(const Progress&)>& iCallback);
   void SetProgressCallback(CppProgressCallback iProgress, CppCancelCallback iCancel);
   std::vector<size_t> FindDuplicates(const Model& iModel);
   std::vector<std::vector<size_t> > FindAllDuplicates();
@@ -125,7 +126,7 @@ public:
   Comparison() = default;
   Comparison(const Comparison& iComparison) = default;
   void SetModel(int i, const Model& iModel);
-  void SetProgressCallback(std::function<bool(const Progress&)> iCallback);
+  void SetProgressCallback(const std::function<bool(const Progress&)>& iCallback);
   void SetProgressCallback(CppProgressCallback iProgress, CppCancelCallback iCancel);
   double GetTolerance() const;
   void SetTolerance(double iTolerance, ToleranceType iType = ttAbsolute);
