@@ -72,13 +72,14 @@ Result WriteObj(const std::vector<Face>& faces, const char* path, bool groups) {
   out.precision(17);
   size_t next = 1;
   for (size_t k = 0; k < faces.size(); ++k) {
-    const Face& f = faces[k];
-    std::string group = f.GetAttribute("status");
+    std::string group = faces[k].GetAttribute("status");
     if (groups && (k == 0 || group != faces[k - 1].GetAttribute("status"))) out << "g " << group << "\n";
-    for (const Point3D& p : f.vertices) out << "v " << p.x << " " << p.y << " " << p.z << "\n";
-    out << "f";
-    for (size_t k = 0; k < f.vertices.size(); ++k) out << " " << next++;
-    out << "\n";
+    std::string face = "f";
+    for (const Point3D& p : faces[k].vertices) {
+      out << "v " << p.x << " " << p.y << " " << p.z << "\n";
+      face += " " + std::to_string(next++);
+    }
+    out << face << "\n";
   }
   out.flush();
   return out ? rOk : rWriteError;

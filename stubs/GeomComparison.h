@@ -58,7 +58,6 @@ public:
   std::vector<Point3D> GetVertices() const;
 #ifndef SWIG
   Face() = default;
-  Face& operator=(const Face&) = default;
   int index = -1;
   int model = -1;  // the model of a comparison that the face belongs to
   std::vector<Point3D> vertices;
@@ -74,7 +73,6 @@ public:
   std::vector<Face> GetFaces(int i) const;
 #ifndef SWIG
   DiffItem() = default;
-  DiffItem& operator=(const DiffItem&) = default;
   Face face;
 #endif
 };
@@ -93,7 +91,6 @@ public:
   std::string ComputeIndexes();
   bool LoadIndexes(const std::string& iIndexes);
 #ifndef SWIG
-  Model& operator=(const Model&) = default;
   std::string path;
   std::vector<Face> faces;
   int indexingMode = 0;
